@@ -61,8 +61,8 @@ namespace SolbeTro
         public void Printer_Upload_Image(string Img_Path)
         {
             // The Bitmap constructor throws if the file is missing or is not a readable image.
-            System.Drawing.Bitmap Img_Bmp = new System.Drawing.Bitmap(Img_Path);
-            Printer_Method_In_Printer_Image.Downloaded_Bit_Image_Registration(Img_Bmp);
+            using (System.Drawing.Bitmap Img_Bmp = new System.Drawing.Bitmap(Img_Path))
+                Printer_Method_In_Printer_Image.Downloaded_Bit_Image_Registration(Img_Bmp);
         }
         /// <summary>
         /// Печатает рисунок (загруженный в буфер с использованием растрового метода рисунка) 
@@ -116,10 +116,10 @@ namespace SolbeTro
         /// </summary>
         public void Printer_Upload_NV_Image(string Image_Path)
         {
-            System.Drawing.Bitmap Img_Bmp = new System.Drawing.Bitmap(Image_Path);
+            using (System.Drawing.Bitmap Img_Bmp = new System.Drawing.Bitmap(Image_Path))
             // Unlike the array overload, this one sends a single picture with an extra argument of
             // 1.
-            Printer_Method_In_Printer_Image.NV_Bit_Image_Define(Img_Bmp, 1);
+                Printer_Method_In_Printer_Image.NV_Bit_Image_Define(Img_Bmp, 1);
         }
         /// <summary>
         ///  打印一张图片(使用非易失性内存来定义 - NV图像) 
