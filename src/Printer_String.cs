@@ -29,7 +29,7 @@ namespace SolbeTro
         public void Printer_Special_String_Print(Printer_String_Status x, Font font, string txt)
         {
             SizeF size;
-            using (Graphics g = Graphics.FromImage(new Bitmap(1, 1))) size = g.MeasureString(txt, font);
+            using (Bitmap one = new Bitmap(1, 1)) using (Graphics g = Graphics.FromImage(one)) size = g.MeasureString(txt, font);
             using (Bitmap image = new Bitmap(Math.Max(1, (int)Math.Ceiling(size.Width)), Math.Max(1, (int)Math.Ceiling(size.Height))))
             {
                 using (Graphics g = Graphics.FromImage(image))
