@@ -116,9 +116,9 @@ namespace SolbeTro
         /// </summary>
         public void Printer_Upload_NV_Image(string Image_Path)
         {
-            using (System.Drawing.Bitmap Img_Bmp = new System.Drawing.Bitmap(Image_Path))
             // Unlike the array overload, this one sends a single picture with an extra argument of
             // 1.
+            using (System.Drawing.Bitmap Img_Bmp = new System.Drawing.Bitmap(Image_Path))
                 Printer_Method_In_Printer_Image.NV_Bit_Image_Define(Img_Bmp, 1);
         }
         /// <summary>
